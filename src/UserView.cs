@@ -302,8 +302,8 @@ namespace UserAdministrator2
             // groups with no access of any kind.
             ReadWriteStatus groupStatus = GetRWStatus(accessGroup, readableDataAccessGroups, writeableDataAccessGroups);
             // With any filter active, a group without access is skipped together with its whole
-            // subtree, even if a child has access. With NoFilter, every group is shown.
-            if ((model.DataAccessGroupFilter != DataAccessGroupFilter.NoFilter) && (groupStatus == ReadWriteStatus.eNone))
+            // subtree, even if a child has access. With eShowAll, every group is shown.
+            if ((model.DataAccessGroupFilter != UserAdministratorModel.DataAccessGroupFilterType.eShowAll) && (groupStatus == ReadWriteStatus.eNone))
             {
                 return;
             }
@@ -825,7 +825,7 @@ namespace UserAdministrator2
         {
             // Passing null means no user's group is changed by the dialog. The return value is the
             // chosen group, or null when nothing is chosen, in which case nothing is added.
-            DataAccessGroup group = controller.SelectDataAccessGroup(null);
+            DataAccessGroup group = controller.SelectDataAccessGroup((DataAccessGroup)null);
             if (group != null)
             {
                 model.ExecuteCommand(new AddReadOnlyDataAccessGroupCommand(activeUser, group), true);
