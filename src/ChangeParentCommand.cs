@@ -7,6 +7,7 @@ namespace UserAdministrator2
         private DataAccessGroup dataAccessGroup;
         private DataAccessGroup newParent;
         private DataAccessGroup oldParent;
+        private bool moved;
         private UserAdministratorModel model;
     
         public ChangeParentCommand(UserAdministratorModel model, DataAccessGroup dataAccessGroup, DataAccessGroup newParent)
@@ -44,12 +45,13 @@ namespace UserAdministrator2
             oldParent = Data.FindParent(dataAccessGroup);
             RemoveFromParent(dataAccessGroup, oldParent);
             AddToParent(dataAccessGroup, newParent);
+            moved = true;
         }
 
         public bool Executed
         {
             get { 
-                return oldParent != null;
+                return moved;
             }
         }
 

@@ -42,6 +42,7 @@ namespace UserAdministrator2
             this.dataAccessGroupTree.Name = "dataAccessGroupTree";
             this.dataAccessGroupTree.Size = new System.Drawing.Size(268, 300);
             this.dataAccessGroupTree.TabIndex = 0;
+            this.dataAccessGroupTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.dataAccessGroupTree_AfterSelect);
             // 
             // okButton
             // 

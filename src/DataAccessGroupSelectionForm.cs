@@ -7,6 +7,12 @@ namespace UserAdministrator2
     /// </summary>
     partial class DataAccessGroupSelectionForm : Form
     {
+        /// <summary>
+        /// Kept from the tree's selection, as Mono clears the selected node when the dialog
+        /// closes.
+        /// </summary>
+        private DataAccessGroup selectedDataAccessGroup;
+
         public DataAccessGroupSelectionForm(UserAdministratorModel model)
         {
             InitializeComponent();
@@ -30,11 +36,7 @@ namespace UserAdministrator2
         {
             get
             {
-                if (dataAccessGroupTree.SelectedNode == null)
-                {
-                    return null;
-                }
-                return ((DataAccessGroupTreeItem)dataAccessGroupTree.SelectedNode.Tag).DataAccessGroup;
+                return selectedDataAccessGroup;
             }
             set
             {
@@ -42,6 +44,11 @@ namespace UserAdministrator2
                 visitor.Visit(dataAccessGroupTree.Nodes);
                 dataAccessGroupTree.SelectedNode = visitor.GroupNode;
             }
+        }
+
+        private void dataAccessGroupTree_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            selectedDataAccessGroup = e.Node == null ? null : ((DataAccessGroupTreeItem)e.Node.Tag).DataAccessGroup;
         }
     }
 }

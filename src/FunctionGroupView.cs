@@ -100,7 +100,7 @@ namespace UserAdministrator2
                 bool childrenChecked = UpdateChecks(node.Nodes);
                 FunctionRight right = node.Tag as FunctionRight;
                 node.Checked = right != null ? activeGroup.HasRight(right.Value) : (childrenChecked && node.Nodes.Count > 0);
-                allChecked = allChecked && node.Checked;
+                allChecked = allChecked && node.Checked && childrenChecked;
             }
             return allChecked;
         }

@@ -6,6 +6,7 @@ namespace UserAdministrator2
         private User user;
         private DataAccessGroup dataAccessGroup;
         private DataAccessGroup oldDataAccessGroup;
+        private bool executed;
         private IUserAdministratorDataObject selectedDataObject;
 
 
@@ -21,13 +22,14 @@ namespace UserAdministrator2
         {
             oldDataAccessGroup = user.DataAccessGroupMember;
             user.DataAccessGroupMember = dataAccessGroup;
+            executed = true;
         }
 
         public bool Executed
         {
             get
             {
-                return oldDataAccessGroup != null;
+                return executed;
             }
         }
 
