@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace UserAdministrator2.Tests
+{
+    public class LoadStoreTests
+    {
+        [Fact]
+        public void ModelLoadsApplicationRightsAndRightsFile()
+        {
+            UserAdministratorModel model = new UserAdministratorModel();
+            UserAdminApplication application = Assert.Single(model.Applications);
+            Assert.Equal("SAMPLE", application.ShortName);
+            Assert.Equal(1.5, application.Version);
+            FunctionRight customers = application.FunctionRights[0];
+            Assert.Equal("SAMPLE.Customers.Edit.Delete", customers.FunctionRights[1].FunctionRights[0].Value);
+
+            UserAdministratorData data = new DataLoader(model).LoadFile(TestData.RightsFile());
+            User alice = data.UserByName("alice");
+            Assert.Equal(new[] { "Sales" }, NamesOf(alice.FunctionGroupMember));
+            Assert.Same(data.DataAccessGroupByName("North"), alice.DataAccessGroupMember);
+            Assert.Same(data.DataAccessGroupByName("South"), Assert.Single(alice.ReadOnlyDataAccessGroups));
+            Assert.True(data.UserByName("bob").IsAdministrator);
+            Assert.Same(data.DataAccessGroupByName("Company"), data.FindParent(data.DataAccessGroupByName("North")));
+            Assert.True(data.FunctionRightGroupByName("Accounting").HasRight("SAMPLE.Reports.Print"));
+        }
+
+        [Fact]
+        public void StoredFileLoadsBackTheSameData()
+        {
+            UserAdministratorModel model = new UserAdministratorModel();
+            DataLoader loader = new DataLoader(model);
+            UserAdministratorData data = loader.LoadFile(TestData.RightsFile());
+            data.UserByName("alice").Password = "s3cret äö";
+            data.UserByName("carol").Password = "";
+            new NameChangeCommand(data.FunctionRightGroupByName("Sales"), "Sales team").Execute();
+            string file = TestData.TempFile();
+
+            loader.StoreFile(data, file);
+            Assert.False(data.Modified);
+            UserAdministratorData loaded = loader.LoadFile(file);
+
+            Assert.Contains("<Password>", File.ReadAllText(file));
+            Assert.DoesNotContain("s3cret", File.ReadAllText(file));
+            Assert.Equal("s3cret äö", loaded.UserByName("alice").Password);
+            Assert.Equal("", loaded.UserByName("carol").Password);
+            Assert.Equal(new[] { "Sales team" }, NamesOf(loaded.UserByName("alice").FunctionGroupMember));
+            Assert.Same(loaded.DataAccessGroupByName("North"), loaded.UserByName("alice").DataAccessGroupMember);
+            Assert.Equal("South", Assert.Single(loaded.UserByName("alice").ReadOnlyDataAccessGroups).Name);
+            Assert.True(loaded.UserByName("bob").IsAdministrator);
+            Assert.Equal(new[] { "Sales team", "Accounting", "Support" }, NamesOf(loaded.FunctionRightGroups));
+            Assert.Equal(new[] { "SAMPLE.Customers.View" }, loaded.FunctionRightGroupByName("Sales team").Rights);
+            Assert.Equal("Hamburg", loaded.DataAccessGroupByName("North").Children[0].Name);
+            Assert.Equal(new[] { "Company", "Partners" }, NamesOf(loaded.DataAccessGroups));
+        }
+
+        [Fact]
+        public void UnreadablePasswordLoadsAsEmpty()
+        {
+            User user = new User("dave", false);
+            user.EncryptedPassword = "00112233";
+            Assert.Equal("", user.Password);
+            user.Password = "pw";
+            string encrypted = user.EncryptedPassword;
+            Assert.Equal(16, encrypted.Length);
+            user.EncryptedPassword = encrypted.Substring(0, 14) + "FF";
+            Assert.Equal("", user.Password);
+        }
+
+        internal static string[] NamesOf<T>(System.Collections.Generic.IEnumerable<T> objects) where T : IUserAdministratorDataObject
+        {
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            foreach (T dataObject in objects)
+            {
+                names.Add(dataObject.Name);
+            }
+            return names.ToArray();
+        }
+    }
+}
