@@ -204,6 +204,8 @@ namespace UserAdministrator2
             this.dataAccessGroupTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.dataAccessGroupTree_AfterSelect);
             this.dataAccessGroupTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.dataAccessGroupTree_DragDrop);
             this.dataAccessGroupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.dataAccessGroupTree_DragOver);
+            this.dataAccessGroupTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataAccessGroupTree_MouseDown);
+            this.dataAccessGroupTree.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dataAccessGroupTree_MouseUp);
             // 
             // viewPanel
             // 

@@ -24,6 +24,14 @@ namespace UserAdministrator2
         /// show nothing.
         /// </summary>
         private bool updating;
+        /// <summary>
+        /// Where a press on the function group list must leave before a drag starts.
+        /// </summary>
+        private Rectangle dragStartArea;
+        /// <summary>
+        /// The access group node that the last press was on, or null.
+        /// </summary>
+        private TreeNode pressedNode;
 
         public UserAdministratorMainForm(UserAdministrator controller, UserAdministratorModel model)
         {
@@ -41,7 +49,9 @@ namespace UserAdministrator2
             UsersList.SelectedIndexChanged += usersList_SelectedIndexChanged;
             functionGroupsHeader.ItemDrawer = GUIHelper.DrawFunctionGroup;
             FunctionGroupsList.SelectedIndexChanged += functionGroupsList_SelectedIndexChanged;
+            FunctionGroupsList.MouseDown += functionGroupsList_MouseDown;
             FunctionGroupsList.MouseMove += functionGroupsList_MouseMove;
+            FunctionGroupsList.MouseUp += functionGroupsList_MouseUp;
             dataAccessGroupsHeader.Control = dataAccessGroupTree;
             ImageList iconList = new ImageList();
             iconList.Images.Add(GUIHelper.DataAccessGroupImage);
@@ -279,19 +289,42 @@ namespace UserAdministrator2
             }
         }
 
+        /// <summary>
+        /// A group pressed with the left button is shown when the button is released, as the press
+        /// may start a drag onto the shown user.
+        /// </summary>
         private void functionGroupsList_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (!updating && FunctionGroupsList.SelectedItem != null)
+            if (!updating && FunctionGroupsList.SelectedItem != null && Control.MouseButtons != MouseButtons.Left)
             {
                 ShowObject((FunctionRightGroup)FunctionGroupsList.SelectedItem);
             }
         }
 
+        private void functionGroupsList_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (FunctionGroupsList.SelectedItem != null)
+            {
+                ShowObject((FunctionRightGroup)FunctionGroupsList.SelectedItem);
+            }
+        }
+
+        /// <summary>
+        /// As for function groups, a group pressed with the left button is shown on its release.
+        /// </summary>
         private void dataAccessGroupTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (!updating && e.Node != null)
+            if (!updating && e.Node != null && Control.MouseButtons != MouseButtons.Left)
             {
                 ShowObject(((DataAccessGroupTreeItem)e.Node.Tag).DataAccessGroup);
+            }
+        }
+
+        private void dataAccessGroupTree_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (dataAccessGroupTree.SelectedNode != null)
+            {
+                ShowObject(((DataAccessGroupTreeItem)dataAccessGroupTree.SelectedNode.Tag).DataAccessGroup);
             }
         }
 
@@ -398,18 +431,42 @@ namespace UserAdministrator2
 
         #region drag and drop, renaming
 
+        private void functionGroupsList_MouseDown(object sender, MouseEventArgs e)
+        {
+            Size dragSize = SystemInformation.DragSize;
+            dragStartArea = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
+        }
+
+        /// <summary>
+        /// Drags the pressed group once the mouse leaves the drag start area; afterwards the
+        /// shown object is selected again.
+        /// </summary>
         private void functionGroupsList_MouseMove(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && FunctionGroupsList.SelectedItem != null)
+            if (e.Button == MouseButtons.Left && FunctionGroupsList.SelectedItem != null && !dragStartArea.Contains(e.Location))
             {
                 FunctionGroupsList.DoDragDrop(FunctionGroupsList.SelectedItem, DragDropEffects.Copy);
+                SelectInLists();
             }
         }
 
+        private void dataAccessGroupTree_MouseDown(object sender, MouseEventArgs e)
+        {
+            pressedNode = dataAccessGroupTree.GetNodeAt(e.X, e.Y);
+        }
+
+        /// <summary>
+        /// Drags the pressed node: Mono names the node under the mouse when the drag starts.
+        /// </summary>
         private void dataAccessGroupTree_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            DataAccessGroup group = ((DataAccessGroupTreeItem)((TreeNode)e.Item).Tag).DataAccessGroup;
+            if (pressedNode == null)
+            {
+                return;
+            }
+            DataAccessGroup group = ((DataAccessGroupTreeItem)pressedNode.Tag).DataAccessGroup;
             dataAccessGroupTree.DoDragDrop(group, DragDropEffects.Copy | DragDropEffects.Move);
+            SelectInLists();
         }
 
         private void dataAccessGroupTree_DragOver(object sender, DragEventArgs e)

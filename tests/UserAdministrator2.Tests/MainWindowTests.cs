@@ -83,6 +83,7 @@ namespace UserAdministrator2.Tests
         {
             using (MainWindow window = new MainWindow())
             {
+                window.Model.FilterEntry = UserAdministratorModel.FilterEntryType.eOnKeyPressed;
                 window.Find<HeaderControl>("usersHeader").Controls.Find("filterTextBox", true)[0].Text = "LI";
                 Assert.Equal(new[] { "alice" }, MainWindow.Texts(window.Users.Items));
                 window.Find<HeaderControl>("functionGroupsHeader").Controls.Find("filterTextBox", true)[0].Text = "s";
