@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -119,6 +120,25 @@ namespace UserAdministrator2.Tests
                 window.Click("undoMenuItem");
                 Assert.Equal(new[] { "Company", "Partners" }, MainWindow.Texts(window.Tree.Nodes));
                 Assert.NotNull(window.Node("Company/North/Hamburg"));
+            }
+        }
+
+        [Fact]
+        public void RenamedGroupIsSelectedInTheRefilledTreeThatKeepsItsExpandedNodes()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                window.Node("Company").Expand();
+                window.Node("Company/North").Expand();
+                window.Node("Partners").BeginEdit();
+                typeof(UserAdministratorMainForm).GetMethod("dataAccessGroupTree_AfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(window.Form, new object[] { window.Tree, new NodeLabelEditEventArgs(window.Node("Partners"), "Partner firms") });
+
+                Assert.Equal("Partner firms", ((DataAccessGroupTreeItem)window.Tree.SelectedNode.Tag).Name);
+                Assert.True(window.Node("Company/North").IsExpanded);
+                Assert.False(window.Node("Company/South").IsExpanded);
+                window.Click("undoMenuItem");
+                Assert.Equal(new[] { "Company", "Partners" }, MainWindow.Texts(window.Tree.Nodes));
             }
         }
 
