@@ -86,7 +86,7 @@ namespace UserAdministrator2
                 if (newPassword != null)
                 {
                     String password = newPassword.InnerText;
-                    DecryptPassword(user, password);
+                    user.Password = DecryptPassword(user, password);
                 }
                 
                 XmlNode accessGroup = userNode["AccessGroup"];

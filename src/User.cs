@@ -105,7 +105,14 @@ namespace UserAdministrator2
          }
          set
          {
-            this.dataAccessGroupMember = DataAccessGroup.AdministratorGroup;
+            if (value)
+            {
+               this.dataAccessGroupMember = DataAccessGroup.AdministratorGroup;
+            }
+            else if (IsAdministrator)
+            {
+               this.dataAccessGroupMember = null;
+            }
          }
       }
 

@@ -242,12 +242,16 @@ namespace UserAdministrator2
         {
             try
             {
-                // Any load failure is swallowed and replaced by empty data, so the tool starts
-                // with no users or groups rather than failing.
+                // Without a rights file the tool starts with no users or groups; a file that
+                // exists but cannot be loaded is an error, so that storing cannot overwrite it.
                 data = new DataLoader(this).Load();
 			}
 			catch (Exception)
 			{
+                if (File.Exists(UserAdminSettings.RightFile))
+                {
+                    throw;
+                }
                 data = new UserAdministratorData();
 			}
         }

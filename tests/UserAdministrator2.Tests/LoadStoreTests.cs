@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
+using System.Xml;
+using Microsoft.Win32;
 using Xunit;
 
 namespace UserAdministrator2.Tests
@@ -22,6 +25,10 @@ namespace UserAdministrator2.Tests
             Assert.Same(data.DataAccessGroupByName("North"), alice.DataAccessGroupMember);
             Assert.Same(data.DataAccessGroupByName("South"), Assert.Single(alice.ReadOnlyDataAccessGroups));
             Assert.True(data.UserByName("bob").IsAdministrator);
+            data.UserByName("bob").IsAdministrator = false;
+            alice.IsAdministrator = false;
+            Assert.Null(data.UserByName("bob").DataAccessGroupMember);
+            Assert.Same(data.DataAccessGroupByName("North"), alice.DataAccessGroupMember);
             Assert.Same(data.DataAccessGroupByName("Company"), data.FindParent(data.DataAccessGroupByName("North")));
             Assert.True(data.FunctionRightGroupByName("Accounting").HasRight("SAMPLE.Reports.Print"));
         }
@@ -53,6 +60,40 @@ namespace UserAdministrator2.Tests
             Assert.Equal(new[] { "SAMPLE.Customers.View" }, loaded.FunctionRightGroupByName("Sales team").Rights);
             Assert.Equal("Hamburg", loaded.DataAccessGroupByName("North").Children[0].Name);
             Assert.Equal(new[] { "Company", "Partners" }, NamesOf(loaded.DataAccessGroups));
+
+            // A password that only the newer Password2 element holds is read from there.
+            File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "<Password>[0-9A-F]+</Password>", "<Password></Password>"));
+            Assert.Equal("s3cret äö", loader.LoadFile(file).UserByName("alice").Password);
+        }
+
+        [Fact]
+        public void RightsFileThatCannotBeLoadedStopsTheStartButAMissingOneStartsEmpty()
+        {
+            string file = TestData.TempFile();
+            File.WriteAllText(file, "<UserAdministration><Users>");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\AlraLio\UserAdministration"))
+            {
+                object setting = key.GetValue("RightsFile");
+                key.SetValue("RightsFile", file);
+                try
+                {
+                    Assert.ThrowsAny<XmlException>(() => new UserAdministratorModel());
+                    Assert.Equal("<UserAdministration><Users>", File.ReadAllText(file));
+                    File.Delete(file);
+                    Assert.Empty(new UserAdministratorModel().Data.Users);
+                }
+                finally
+                {
+                    if (setting == null)
+                    {
+                        key.DeleteValue("RightsFile");
+                    }
+                    else
+                    {
+                        key.SetValue("RightsFile", setting);
+                    }
+                }
+            }
         }
 
         [Fact]
