@@ -12,10 +12,9 @@ namespace UserAdministrator2
 		List<IUserAdministratorDataObject> deleteObjects;
 
 		/// <summary>
-		/// Only one parent is kept, so with several data access groups undo re-adds each under the
-		/// parent of the last one deleted.
+		/// The parent of each deleted data access group, so that undo re-adds it there.
 		/// </summary>
-		DataAccessGroup oldParent;
+		Dictionary<DataAccessGroup, DataAccessGroup> oldParents = new Dictionary<DataAccessGroup, DataAccessGroup>();
 
 		public DeleteCommand( UserAdministratorData data, List<IUserAdministratorDataObject> objects )
 		{
@@ -49,7 +48,7 @@ namespace UserAdministrator2
 				{
 					// The parent must be looked up before removal, while the group is still in the
 					// tree.
-					oldParent = Data.FindParent (o as DataAccessGroup);
+					oldParents[o as DataAccessGroup] = Data.FindParent (o as DataAccessGroup);
 					Data.Remove (o as DataAccessGroup);
 				}	
 			}
@@ -84,7 +83,7 @@ namespace UserAdministrator2
 		}
 	
 		/// <summary>
-		/// Re-adds in the original order; a data access group goes back under oldParent.
+		/// Re-adds in the original order; a data access group goes back under its old parent.
 		/// </summary>
 		public void Undo()
 		{
@@ -102,7 +101,7 @@ namespace UserAdministrator2
 				}
 				if (o is DataAccessGroup)
 				{					
-					Data.Add (o as DataAccessGroup, oldParent);
+					Data.Add (o as DataAccessGroup, oldParents[o as DataAccessGroup]);
 				}	
 			}
 

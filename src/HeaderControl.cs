@@ -32,7 +32,10 @@ namespace UserAdministrator2
         public void OnFilterValueChanged(object sender, FilterValueChangedEventArgs args)
         {
             this.CurrentFilterValue = args.CurrentFilterText;
-            FilterValueChangedEvent(this, args);
+            if (FilterValueChangedEvent != null)
+            {
+                FilterValueChangedEvent(this, args);
+            }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,6 +73,12 @@ namespace UserAdministrator2.Tests
                 Assert.NotNull(window.Node("Company/North/Hamburg"));
                 Assert.Same(window.Model.Data.DataAccessGroupByName("North"), window.Model.Data.UserByName("alice").DataAccessGroupMember);
 
+                UserAdministratorData data = window.Model.Data;
+                window.Model.ExecuteCommand(new DeleteCommand(data, new List<IUserAdministratorDataObject> { data.DataAccessGroupByName("Hamburg"), data.DataAccessGroupByName("Munich") }), true);
+                window.Click("undoMenuItem");
+                Assert.NotNull(window.Node("Company/North/Hamburg"));
+                Assert.NotNull(window.Node("Company/South/Munich"));
+
                 window.Users.SelectedIndex = 2;
                 window.Click("deleteMenuItem");
                 Assert.Null(window.Model.Data.UserByName("carol"));
@@ -97,6 +104,10 @@ namespace UserAdministrator2.Tests
                 Assert.True(window.Node("Company/North").IsExpanded);
                 Assert.Equal(3, window.Users.Items.Count + window.FunctionGroups.Items.Count);
             }
+            // Without a main window, no one has subscribed to the filter event.
+            HeaderControl header = new HeaderControl();
+            header.OnFilterValueChanged(null, new FilterValueChangedEventArgs { CurrentFilterText = "x" });
+            Assert.Equal("x", header.CurrentFilterValue);
         }
 
         [Fact]
