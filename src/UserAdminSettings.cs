@@ -29,7 +29,10 @@ namespace UserAdministrator2
                 {
                     // A missing key or value raises a NullReferenceException here, which is caught
                     // below.
-                    return GetRegistryKey(false).GetValue("RightsFile").ToString();
+                    using (RegistryKey key = GetRegistryKey(false))
+                    {
+                        return key.GetValue("RightsFile").ToString();
+                    }
                 }
                 catch (Exception)
                 {

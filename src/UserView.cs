@@ -241,8 +241,12 @@ namespace UserAdministrator2
             if (userDataAccessGroupsTree != null)
             {
                 userDataAccessGroupsTree.Nodes.Clear();
-                // A new ImageList with a single image is made on each refresh. AddNode relies on
-                // that image sitting at index 0.
+                // A new ImageList with a single image is made on each refresh, and the old one is
+                // disposed. AddNode relies on that image sitting at index 0.
+                if (userDataAccessGroupsTree.ImageList != null)
+                {
+                    userDataAccessGroupsTree.ImageList.Dispose();
+                }
                 ImageList iconList = new ImageList();
                 iconList.Images.Add(GUIHelper.DataAccessGroupImage);
                 userDataAccessGroupsTree.ImageList = iconList;
